@@ -1,0 +1,423 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace PrileRia
+{
+    unsafe partial class Module1
+    {
+
+        internal static void GuiScale_Set(uint v)
+        {
+            GUIScaleValue = (int)v;
+            KeyEvent.Save();
+        }
+
+        internal static uint GuiScale_Get()
+        {
+            return (uint)GUIScaleValue;
+        }
+
+        internal static KeyType performeGetSetKey(bool isSet, TextBox tb, KeyType kk)
+        {
+            foreach (KeyEventItem keyEventItem in GlobalKeyF.keyEventList)
+            {
+                if (tb.Name.CompareTo("tb" + keyEventItem.boxName + "DEC") == 0)
+                {
+                    if (isSet)
+                        KeyEvent.SetKeyDec(keyEventItem.type, kk);
+                    return KeyEvent.GetKeyDec(keyEventItem.type);
+                }
+                else if (tb.Name.CompareTo("tb" + keyEventItem.boxName + "INC") == 0)
+                {
+                    if (isSet)
+                        KeyEvent.SetKeyInc(keyEventItem.type, kk);
+                    return KeyEvent.GetKeyInc(keyEventItem.type);
+                }
+            }
+            return new KeyType();
+        }
+
+        internal static void performeSetShow(CheckBox tb, bool isshow)
+        {
+            foreach (KeyEventItem keyEventItem in GlobalKeyF.keyEventList)
+            {
+                if (tb.Name.CompareTo("cb" + keyEventItem.boxName + "ISD") == 0)
+                {
+                    KeyEvent.SetShow(keyEventItem.type, isshow);
+                    return;
+                }
+            }
+        }
+
+        internal static void performeSetSoundNot(CheckBox tb, bool not)
+        {
+            foreach (KeyEventItem keyEventItem in GlobalKeyF.keyEventList)
+            {
+                if (tb.Name.CompareTo("cb" + keyEventItem.boxName + "SN") == 0)
+                {
+                    KeyEvent.SetSoundNot(keyEventItem.type, not);
+                    return;
+                }
+            }
+        }
+
+        internal static double performeSetGetValue(bool isSet, TextBox tb, double value)
+        {
+            int valueInt = (int)(value * 100.0);
+
+            foreach (KeyEventItem keyEventItem in GlobalKeyF.keyEventList)
+            {
+                if (tb.Name.CompareTo("tb" + keyEventItem.boxName + "VAL") == 0)
+                {
+                    if (isSet)
+                        KeyEvent.SetValue(keyEventItem.type, valueInt);
+                    return KeyEvent.GetValue(keyEventItem.type) / 100.0;
+                }
+            }
+            return 0;
+        }
+
+        internal static System.Xml.XmlElement CreateTextElement(System.Xml.XmlDocument xml, string name, string value)
+        {
+            System.Xml.XmlElement xmlElement = xml.CreateElement(name);
+            xmlElement.InnerText = value;
+            return xmlElement;
+        }
+
+        internal static void AppendCalcValues(System.Xml.XmlDocument xml, Channel c, System.Xml.XmlElement nodemainchannel)
+        {
+            System.Xml.XmlElement xmlElement;
+            switch (c.CalcType)
+            {
+                case CALCTYPE.exponential:
+                    xmlElement = xml.CreateElement("ExpValue");
+                    xmlElement.InnerText = (c.Exponent - 32767).ToString();
+                    nodemainchannel.AppendChild(xml.CreateComment("Range -32000 (-32.0) to 32000 (32.0)"));
+                    nodemainchannel.AppendChild(xmlElement);
+                    break;
+
+                case CALCTYPE.onepoint:
+                    xmlElement = xml.CreateElement("OnePointOffset");
+                    xmlElement.InnerText = (c.OnePointOffset - 500).ToString();
+                    nodemainchannel.AppendChild(xml.CreateComment("Range -490 (-49.0) to 490 (49.0)"));
+                    nodemainchannel.AppendChild(xmlElement);
+                    xmlElement = xml.CreateElement("OnePointValue");
+                    xmlElement.InnerText = (c.OnePointValue - 500).ToString();
+                    nodemainchannel.AppendChild(xml.CreateComment("Range -490 (-49.0) to 490 (49.0)"));
+                    nodemainchannel.AppendChild(xmlElement);
+                    break;
+
+                case CALCTYPE.multipoint:
+                    System.Xml.XmlElement valuesElement = xml.CreateElement("Values");
+                    for (int i = 0; i < 9; i++)
+                    {
+                        xmlElement = xml.CreateElement("Value");
+                        xmlElement.InnerText = c.MultiPointArray[i].ToString();
+                        valuesElement.AppendChild(xmlElement);
+                    }
+                    nodemainchannel.AppendChild(xml.CreateComment("Range 0 to 1000 (100.0)"));
+                    nodemainchannel.AppendChild(valuesElement);
+                    break;
+            }
+        }
+
+        internal static System.Xml.XmlElement CreateChannelElement(System.Xml.XmlDocument xml, Channel c, string name)
+        {
+            System.Xml.XmlElement xmlElement = xml.CreateElement(name);
+            xmlElement.AppendChild(xml.CreateComment("Range 0 to 10000 (100.0)"));
+            System.Xml.XmlElement xmlElement2 = xml.CreateElement("DeadZoneMin");
+            xmlElement2.InnerText = c.DeadZoneMin.ToString();
+            xmlElement.AppendChild(xmlElement2);
+            if (name == "Brake")
+            {
+                xmlElement.AppendChild(xml.CreateComment("Range 0 (100.0) to 10000 (0.0)"));
+                xmlElement2 = xml.CreateElement("MaxBrakeForce");
+                xmlElement2.InnerText = c.DeadZoneMax.ToString();
+                xmlElement.AppendChild(xmlElement2);
+                xmlElement.AppendChild(xml.CreateComment("Range 0 to 1000 (100.0)"));
+                xmlElement2 = xml.CreateElement("BrakeOutputLimit");
+                xmlElement2.InnerText = c.BreakOutputLimit.ToString();
+                xmlElement.AppendChild(xmlElement2);
+            }
+            else
+            {
+                xmlElement.AppendChild(xml.CreateComment("Range 0 to 10000 (100.0)"));
+                xmlElement2 = xml.CreateElement("DeadZoneMax");
+                xmlElement2.InnerText = c.DeadZoneMax.ToString();
+                xmlElement.AppendChild(xmlElement2);
+            }
+            xmlElement.AppendChild(xml.CreateComment("Type: 0 - Linear, 1 - Exponentinal, 2 - Onepoint, 3 - Multipoint"));
+            xmlElement2 = xml.CreateElement("CalcType");
+            xmlElement2.InnerText = ((int)c.CalcType).ToString();
+            xmlElement.AppendChild(xmlElement2);
+            AppendCalcValues(xml, c, xmlElement);
+            return xmlElement;
+        }
+
+        internal static void SaveConfigPropedal(string filename, HidDevice dev)
+        {
+            try
+            {
+                System.Xml.XmlDocument xmlDocument = new System.Xml.XmlDocument();
+                xmlDocument.AppendChild(xmlDocument.CreateXmlDeclaration("1.0", "UTF-8", null));
+                System.Xml.XmlElement xmlElement = xmlDocument.CreateElement("WelveliaConfig");
+                System.Xml.XmlAttribute xmlAttribute = xmlDocument.CreateAttribute("version");
+                xmlAttribute.Value = "1.1";
+                xmlElement.Attributes.Append(xmlAttribute);
+                System.Xml.XmlAttribute xmlAttribute2 = xmlDocument.CreateAttribute("model");
+                xmlAttribute2.Value = "propedal";
+                xmlElement.Attributes.Append(xmlAttribute2);
+                xmlElement.AppendChild(CreateChannelElement(xmlDocument, dev.ClutchChannel, "Clutch"));
+                xmlElement.AppendChild(CreateChannelElement(xmlDocument, dev.BreakChannel, "Brake"));
+                xmlElement.AppendChild(CreateChannelElement(xmlDocument, dev.ThrottleChannel, "Throttle"));
+                xmlDocument.AppendChild(xmlElement);
+                try
+                {
+                    xmlDocument.Save(filename);
+                }
+                catch (System.Xml.XmlException inner)
+                {
+                    MessageBox.Show("XML save error: " + inner.Message, "");
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("XML error: " + ex.Message, "");
+            }
+        }
+
+        internal static int ReadLimitedInt(System.Xml.XmlNode nodemodel, string name, int limitMin, int limitMax)
+        {
+            System.Xml.XmlNode xmlNode = nodemodel.SelectSingleNode(name);
+            int result;
+            try
+            {
+                result = Math.Max(limitMin, Math.Min(int.Parse(xmlNode.InnerText), limitMax));
+            }
+            catch (FormatException inner)
+            {
+                MessageBox.Show("Numeric convert error \"" + xmlNode.InnerText + "\" in " + name, "");
+                throw inner;
+            }
+            return result;
+        }
+
+        internal static void LoadChannelV10(System.Xml.XmlNode nodemodel, Channel c, bool IsBreak, bool LoadMin, bool LoadMax, bool LoadLimit, bool LoadAdj)
+        {
+            if (LoadMin)
+                c.DeadZoneMin = ReadLimitedInt(nodemodel, "DeadZoneMin", 0, 10000);
+
+            if (IsBreak)
+            {
+                if (LoadMax)
+                    c.DeadZoneMax = ReadLimitedInt(nodemodel, "MaxBreakForce", 0, 10000);
+                if (LoadLimit)
+                    c.BreakOutputLimit = ReadLimitedInt(nodemodel, "BreakOutputLimit", 0, 1000);
+            }
+            else if (LoadMax)
+            {
+                c.DeadZoneMax = ReadLimitedInt(nodemodel, "DeadZoneMax", 0, 10000);
+            }
+
+            if (!LoadAdj)
+                return;
+
+            c.CalcType = (CALCTYPE)ReadLimitedInt(nodemodel, "CalcType", 0, 3);
+            switch (c.CalcType)
+            {
+                case CALCTYPE.exponential:
+                    c.Exponent = ReadLimitedInt(nodemodel, "ExpValue", -32000, 32000) + 32767;
+                    break;
+
+                case CALCTYPE.onepoint:
+                    c.OnePointOffset = ReadLimitedInt(nodemodel, "OnePointOffset", -490, 490) + 500;
+                    c.OnePointValue = ReadLimitedInt(nodemodel, "OnePointValue", -490, 490) + 500;
+                    break;
+
+                case CALCTYPE.multipoint:
+                    System.Xml.XmlNodeList values = nodemodel.SelectSingleNode("Values").SelectNodes("Value");
+                    if (values.Count != 9)
+                        throw new Exception("Values count error: " + values.Count + "(but need 9)");
+                    for (int i = 0; i < values.Count; i++)
+                    {
+                        c.MultiPointArray[i] = Math.Max(0, Math.Min(int.Parse(values[i].InnerText), 1000));
+                    }
+                    break;
+            }
+        }
+
+        internal static void LoadChannelV11(System.Xml.XmlNode nodemodel, Channel c, bool IsBreak, bool LoadMin, bool LoadMax, bool LoadLimit, bool LoadAdj)
+        {
+            if (LoadMin)
+                c.DeadZoneMin = ReadLimitedInt(nodemodel, "DeadZoneMin", 0, 10000);
+
+            if (IsBreak)
+            {
+                if (LoadMax)
+                    c.DeadZoneMax = ReadLimitedInt(nodemodel, "MaxBrakeForce", 0, 10000);
+                if (LoadLimit)
+                    c.BreakOutputLimit = ReadLimitedInt(nodemodel, "BrakeOutputLimit", 0, 1000);
+            }
+            else if (LoadMax)
+            {
+                c.DeadZoneMax = ReadLimitedInt(nodemodel, "DeadZoneMax", 0, 10000);
+            }
+
+            if (!LoadAdj)
+                return;
+
+            c.CalcType = (CALCTYPE)ReadLimitedInt(nodemodel, "CalcType", 0, 3);
+            switch (c.CalcType)
+            {
+                case CALCTYPE.exponential:
+                    c.Exponent = ReadLimitedInt(nodemodel, "ExpValue", -32000, 32000) + 32767;
+                    break;
+
+                case CALCTYPE.onepoint:
+                    c.OnePointOffset = ReadLimitedInt(nodemodel, "OnePointOffset", -490, 490) + 500;
+                    c.OnePointValue = ReadLimitedInt(nodemodel, "OnePointValue", -490, 490) + 500;
+                    break;
+
+                case CALCTYPE.multipoint:
+                    System.Xml.XmlNodeList values = nodemodel.SelectSingleNode("Values").SelectNodes("Value");
+                    if (values.Count != 9)
+                        throw new Exception("Values count error: " + values.Count + "(but need 9)");
+                    for (int i = 0; i < values.Count; i++)
+                    {
+                        c.MultiPointArray[i] = Math.Max(0, Math.Min(int.Parse(values[i].InnerText), 1000));
+                    }
+                    break;
+            }
+        }
+
+        internal static int LoadConfigPropedal(string filename, HidDevice dev, Form parent)
+        {
+            try
+            {
+                int num = 0;
+                System.Xml.XmlDocument xmlDocument = new System.Xml.XmlDocument();
+                xmlDocument.XmlResolver = null;
+                xmlDocument.Load(filename);
+                System.Xml.XmlNode xmlNode = xmlDocument.SelectSingleNode("WelveliaConfig");
+                if (xmlNode == null)
+                {
+                    return 2;
+                }
+                System.Xml.XmlNode namedItem = xmlNode.Attributes.GetNamedItem("version");
+                if (namedItem.Value == "1.0")
+                {
+                    num = 100;
+                }
+                if (namedItem.Value == "1.1")
+                {
+                    num = 101;
+                }
+                if (num == 0)
+                {
+                    return 3;
+                }
+                if (xmlNode.Attributes.GetNamedItem("model").Value != "propedal")
+                {
+                    return 4;
+                }
+                FilterForm filterForm = new FilterForm();
+                if (filterForm.ShowDialog(parent) == DialogResult.Cancel)
+                {
+                    return -1;
+                }
+                LoadChannelV10(xmlNode.SelectSingleNode("Clutch"), dev.ClutchChannel, false, filterForm.cb_ClutchStartDead.Checked, filterForm.cb_ClutchEndDead.Checked, false, filterForm.cb_ClutchAdj.Checked);
+                if (num == 100)
+                {
+                    LoadChannelV10(xmlNode.SelectSingleNode("Break"), dev.BreakChannel, true, filterForm.cb_ClutchStartDead.Checked, filterForm.cb_BreakEndDead.Checked, filterForm.cb_BreakBreakLimit.Checked, filterForm.cb_BreakAdj.Checked);
+                }
+                else
+                {
+                    LoadChannelV11(xmlNode.SelectSingleNode("Brake"), dev.BreakChannel, true, filterForm.cb_ClutchStartDead.Checked, filterForm.cb_BreakEndDead.Checked, filterForm.cb_BreakBreakLimit.Checked, filterForm.cb_BreakAdj.Checked);
+                }
+                LoadChannelV10(xmlNode.SelectSingleNode("Throttle"), dev.ThrottleChannel, false, filterForm.cb_ThrottleStartDead.Checked, filterForm.cb_ThrottleEndDead.Checked, false, filterForm.cb_ThrottleAdj.Checked);
+                return 0;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.ToString());
+            }
+            return 100;
+        }
+
+        [STAThread]
+        internal static void Main(string[] args)
+        {
+            MainForm mainform = null;
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            try
+            {
+                Application.Run(mainform = new MainForm());
+                mainform.StopSignal();
+            }
+            finally
+            {
+                if (mainform != null)
+                ((IDisposable)mainform).Dispose();
+            }
+        }
+
+        internal static HidDevice GetCurrentDevice()
+        {
+            return Global.CurrentDevice;
+        }
+
+        internal static void SetUD_MinMax(NumericUpDown updown, double value)
+        {
+            double d = (float)updown.Value + value;
+            if (d < (double)updown.Minimum)
+            {
+                updown.Value = updown.Minimum;
+            }
+            else
+            {
+                if (d > (double)updown.Maximum)
+                {
+                    updown.Value = updown.Maximum;
+                    return;
+                }
+                updown.Value += new decimal(value);
+            }
+        }
+
+        internal static float GetKeyConfigValue(KeyEventType k)
+        {
+            HidDevice currentDevice = GetCurrentDevice();
+            if (currentDevice != null)
+            {
+                switch (k)
+                {
+                    case KeyEventType.brake_press_max:
+                        return (float)((10000 - currentDevice.BreakChannel.DeadZoneMax) / 100.0);
+                    case KeyEventType.brake_growth:
+                        return currentDevice.BreakChannel.BreakOutputLimit / 10f;
+                    case KeyEventType.throttle_exp:
+                        return (float)((currentDevice.ThrottleChannel.Exponent - 32767) / 1000.0);
+                    case KeyEventType.brake_exp:
+                        return (float)((currentDevice.BreakChannel.Exponent - 32767) / 1000.0);
+                    case KeyEventType.clutch_exp:
+                        return (float)((currentDevice.ClutchChannel.Exponent - 32767) / 1000.0);
+                    case KeyEventType.clutch_1p_value_pre:
+                        return (float)((currentDevice.ClutchChannel.OnePointValue - 500) / 10.0);
+                    case KeyEventType.clutch_1p_offset:
+                        return (float)((currentDevice.ClutchChannel.OnePointOffset - 500) / 10.0);
+                }
+            }
+            return float.NaN;
+        }
+
+        internal static void LoadMediaResources()
+        {
+            System.Resources.ResourceManager resourceManager = new System.Resources.ResourceManager("PrileRia.res.Media", System.Reflection.Assembly.GetExecutingAssembly());
+            resourceManager.GetResourceSet(System.Globalization.CultureInfo.CurrentUICulture, true, true);
+            GlobalResources.middleImg = (System.Drawing.Image)resourceManager.GetObject("MINI-GUI-MIDDLE");
+            GlobalResources.topImg = (System.Drawing.Image)resourceManager.GetObject("MINI-GUI-TOP");
+        }
+    }
+}
