@@ -78,7 +78,7 @@ internal class Channel
         this.DeadZoneMax = 0;
         this.BreakOutputLimit = 1000;
 
-        this.CalcType = CALCTYPE.LINEAR;
+        this.CalcType = CALCTYPE.CALCTYPE_Linear;
         this.Exponent = 32767;
         this.OnePointValue = 500;
         this.OnePointOffset = 500;
@@ -201,14 +201,14 @@ internal class Channel
         int breakLimitPos = rect.Height - breakLimitLength;
 
         float fBreakOutputLimit = (float)this.BreakOutputLimit / 1000;
-        if (this.CalcType == CALCTYPE.LINEAR)
+        if (this.CalcType == CALCTYPE.CALCTYPE_Linear)
         {
             graph.DrawLine(blueLine, 0, rect.Height, rect.Width, breakLimitPos);
             graph.FillEllipse(blueCover, -3, rect.Height - 3, 6, 6);
             graph.FillEllipse(blueCover, rect.Width - 3, breakLimitPos - 3, 6, 6);
         }
 
-        if (this.CalcType == CALCTYPE.EXPONENTIAL)
+        if (this.CalcType == CALCTYPE.CALCTYPE_Exponential)
         {
             float exp = ((float)this.Exponent - 32767) / 1000f;
             if (exp >= 0)
@@ -233,7 +233,7 @@ internal class Channel
             graph.FillEllipse(blueCover, rect.Width - 3, breakLimitPos - 3, 6, 6);
         }
 
-        if (this.CalcType == CALCTYPE.ONEPOINT)
+        if (this.CalcType == CALCTYPE.CALCTYPE_OnePoint)
         {
             Point tip = new Point(0, rect.Height);
             Point peakPoint = new Point(rect.Width, breakLimitPos);
@@ -255,7 +255,7 @@ internal class Channel
             graph.FillEllipse(selectColor, peak.X - 3, peak.Y - 3, 6, 6);
         }
 
-        if (this.CalcType == CALCTYPE.MULTIPOINT)
+        if (this.CalcType == CALCTYPE.CALCTYPE_MultiPoint)
         {
             Point lastPoint = new Point(0, rect.Height);
             Point selectedPoint = new Point();

@@ -148,6 +148,26 @@ namespace PrileRia {
             dev.SendData(data);
         }
 
+        private unsafe void ProcessValues(HidDevice dev, byte[] recvBytes) {
+            bool clutch = false, brake = false, throttle = false;
+            Module1.ComFW_ProcessValues(dev, recvBytes, &clutch, &brake, &throttle);
+            this.NeedRedrawClutch |= clutch;
+            this.NeedRedrawBreak |= brake;
+            this.NeedRedrawThrottle |= throttle;
+        }
+
+        private void ProcessUpdate(HidDevice dev, byte[] recvBytes) {
+            string result = Module1.ComFW_ProcessUpdate(dev, recvBytes);
+            if (Global.updateForm == null)
+                return;
+            Global.updateForm.SetProgress(dev.FWDataSendPos, dev.FWData.Length);
+            if (result != null) {
+                Global.updateForm.Close();
+                Global.updateForm = null;
+                MessageBox.Show(result);
+            }
+        }
+
         public void UpdateGUIFromClutchChannel() {
             Channel ch = Global.CurrentDevice.ClutchChannel;
             nud_Clutch_startdead.Value = new decimal(ch.DeadZoneMin / 100.0f);
@@ -376,6 +396,17 @@ namespace PrileRia {
                 }
             }
          }
+
+        private void InitOther() {
+            Channel.SetChannelGUIInfo(
+                new ChannelGUIInfo(pb_Clutch_Deadzone, pb_Clutch_Input, pb_Clutch_Output, pb_Clutch_Adjustment),
+                new ChannelGUIInfo(pb_Break_Deadzone, pb_Break_Input, pb_Break_Output, pb_Break_Adjustment),
+                new ChannelGUIInfo(pb_Throttle_Deadzone, pb_Throttle_Input, pb_Throttle_Output, pb_Throttle_Adjustment));
+            Module1.LoadMediaResources();
+            KeyEvent.Load();
+            Module1.AddJoystickInputEventCallback(JoyEvent);
+            KeyEvent.callback = KeyEventCallback;
+        }
 
         public MainForm() {
             bool destroyer = false;

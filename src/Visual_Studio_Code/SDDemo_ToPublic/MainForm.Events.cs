@@ -322,7 +322,7 @@ namespace PrileRia {
             }
         }
 
-        private void KeyEventCallback(KeyEvent k, KeyEventReason reason) {
+        private void KeyEventCallback(KeyEventItem k, KeyEventReason reason) {
             if(reason != KeyEventReason.MOVING_DOWN && reason != KeyEventReason.MOVING_UP) {
                 UpdateActualConfigWindow();
                 return;

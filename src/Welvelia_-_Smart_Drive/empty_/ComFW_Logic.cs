@@ -39,14 +39,14 @@ namespace PrileRia
             c.CalcType = (CALCTYPE)recvBytes[12];
             switch (c.CalcType)
             {
-                case CALCTYPE.exponential:
+                case CALCTYPE.CALCTYPE_Exponential:
                     c.Exponent = (ushort)(recvBytes[13] + recvBytes[14] * 256);
                     break;
-                case CALCTYPE.onepoint:
+                case CALCTYPE.CALCTYPE_OnePoint:
                     c.OnePointValue = (ushort)(recvBytes[13] + recvBytes[14] * 256);
                     c.OnePointOffset = (ushort)(recvBytes[15] + recvBytes[16] * 256);
                     break;
-                case CALCTYPE.multipoint:
+                case CALCTYPE.CALCTYPE_MultiPoint:
                     c.MultiPointArray[0] = (ushort)(recvBytes[13] + recvBytes[14] * 256);
                     c.MultiPointArray[1] = (ushort)(recvBytes[15] + recvBytes[16] * 256);
                     c.MultiPointArray[2] = (ushort)(recvBytes[17] + recvBytes[18] * 256);
@@ -98,19 +98,19 @@ namespace PrileRia
             sendBuf[30] = 0;
             switch (c.CalcType)
             {
-                case CALCTYPE.exponential:
+                case CALCTYPE.CALCTYPE_Exponential:
                     sendBuf[13] = (byte)(c.Exponent & (0xFF));
                     sendBuf[14] = (byte)(c.Exponent >> 8);
                     break;
 
-                case CALCTYPE.onepoint:
+                case CALCTYPE.CALCTYPE_OnePoint:
                     sendBuf[13] = (byte)(c.OnePointValue & (0xFF));
                     sendBuf[14] = (byte)(c.OnePointValue >> 8);
                     sendBuf[15] = (byte)(c.OnePointOffset & (0xFF));
                     sendBuf[16] = (byte)(c.OnePointOffset >> 8);
                     break;
 
-                case CALCTYPE.multipoint:
+                case CALCTYPE.CALCTYPE_MultiPoint:
                     sendBuf[13] = (byte)(c.MultiPointArray[0] & (0xFF));
                     sendBuf[14] = (byte)(c.MultiPointArray[0] >> 8);
                     sendBuf[15] = (byte)(c.MultiPointArray[1] & (0xFF));
@@ -186,6 +186,54 @@ namespace PrileRia
             throttleChannel.ChannelValue = value;
             throttleChannel.ChannelValueDeadZone = value2;
             throttleChannel.ChannelValueCalculated = value3;
+        }
+
+        internal static bool ComFW_SendUpdateStart(HidDevice h)
+        {
+            if (h.FWData == null || h.FWData.Length == 0)
+                return false;
+
+            uint crc;
+            fixed (byte* data = h.FWData)
+            {
+                crc = crc32end(crc32(data, h.FWData.Length, 0xFFFFFFFF));
+            }
+            h.FWDataSendPos = 0;
+
+            byte[] sendBuf = new byte[9];
+            sendBuf[0] = (byte)Cmds.COMMAND_SENDUPDATE;
+            BitConverter.GetBytes(h.FWData.Length).CopyTo(sendBuf, 1);     //image length
+            BitConverter.GetBytes(crc).CopyTo(sendBuf, 5);                  //image CRC-32
+            h.SendData(sendBuf);
+            return true;
+        }
+
+        // The pedal's answer to an update step: sends the next chunk (or the end after the last one).
+        // Returns the closing message once the update has ended, else null.
+        internal static string ComFW_ProcessUpdate(HidDevice h, byte[] recvBytes)
+        {
+            switch ((Cmds)recvBytes[1])
+            {
+                case Cmds.COMMAND_SENDUPDATE_SUCCESS:
+                    int count = Math.Min(60, h.FWData.Length - h.FWDataSendPos);
+                    byte[] sendBuf = new byte[2 + count];
+                    sendBuf[0] = (byte)((count == 0) ? Cmds.COMMAND_SENDUPDATE_END : Cmds.COMMAND_DATA);
+                    sendBuf[1] = (byte)count;                                        //chunk length
+                    Array.Copy(h.FWData, h.FWDataSendPos, sendBuf, 2, count);        //chunk
+                    h.FWDataSendPos += count;
+                    h.SendData(sendBuf);
+                    return null;
+
+                case Cmds.COMMAND_SENDUPDATE_END_SUCCESS:
+                    return "Firmware update successful";
+
+                case Cmds.COMMAND_SENDUPDATE_ERROR:
+                    return "Firmware update failed: the pedal refused the firmware";
+
+                case Cmds.COMMAND_SENDUPDATE_ERROR_LOGIC:
+                    return "Firmware update failed: the pedal lost the update's order";
+            }
+            return null;
         }
     }
 }

@@ -6,6 +6,13 @@ namespace PrileRia
 {
     unsafe partial class Module1
     {
+        internal static int pz = 0;
+        internal static int GUIScaleValue = 100;
+
+        internal static double round(double value)
+        {
+            return Math.Round(value, MidpointRounding.AwayFromZero);
+        }
 
         internal static void GuiScale_Set(uint v)
         {
@@ -90,14 +97,14 @@ namespace PrileRia
             System.Xml.XmlElement xmlElement;
             switch (c.CalcType)
             {
-                case CALCTYPE.exponential:
+                case CALCTYPE.CALCTYPE_Exponential:
                     xmlElement = xml.CreateElement("ExpValue");
                     xmlElement.InnerText = (c.Exponent - 32767).ToString();
                     nodemainchannel.AppendChild(xml.CreateComment("Range -32000 (-32.0) to 32000 (32.0)"));
                     nodemainchannel.AppendChild(xmlElement);
                     break;
 
-                case CALCTYPE.onepoint:
+                case CALCTYPE.CALCTYPE_OnePoint:
                     xmlElement = xml.CreateElement("OnePointOffset");
                     xmlElement.InnerText = (c.OnePointOffset - 500).ToString();
                     nodemainchannel.AppendChild(xml.CreateComment("Range -490 (-49.0) to 490 (49.0)"));
@@ -108,7 +115,7 @@ namespace PrileRia
                     nodemainchannel.AppendChild(xmlElement);
                     break;
 
-                case CALCTYPE.multipoint:
+                case CALCTYPE.CALCTYPE_MultiPoint:
                     System.Xml.XmlElement valuesElement = xml.CreateElement("Values");
                     for (int i = 0; i < 9; i++)
                     {
@@ -226,16 +233,16 @@ namespace PrileRia
             c.CalcType = (CALCTYPE)ReadLimitedInt(nodemodel, "CalcType", 0, 3);
             switch (c.CalcType)
             {
-                case CALCTYPE.exponential:
+                case CALCTYPE.CALCTYPE_Exponential:
                     c.Exponent = ReadLimitedInt(nodemodel, "ExpValue", -32000, 32000) + 32767;
                     break;
 
-                case CALCTYPE.onepoint:
+                case CALCTYPE.CALCTYPE_OnePoint:
                     c.OnePointOffset = ReadLimitedInt(nodemodel, "OnePointOffset", -490, 490) + 500;
                     c.OnePointValue = ReadLimitedInt(nodemodel, "OnePointValue", -490, 490) + 500;
                     break;
 
-                case CALCTYPE.multipoint:
+                case CALCTYPE.CALCTYPE_MultiPoint:
                     System.Xml.XmlNodeList values = nodemodel.SelectSingleNode("Values").SelectNodes("Value");
                     if (values.Count != 9)
                         throw new Exception("Values count error: " + values.Count + "(but need 9)");
@@ -270,16 +277,16 @@ namespace PrileRia
             c.CalcType = (CALCTYPE)ReadLimitedInt(nodemodel, "CalcType", 0, 3);
             switch (c.CalcType)
             {
-                case CALCTYPE.exponential:
+                case CALCTYPE.CALCTYPE_Exponential:
                     c.Exponent = ReadLimitedInt(nodemodel, "ExpValue", -32000, 32000) + 32767;
                     break;
 
-                case CALCTYPE.onepoint:
+                case CALCTYPE.CALCTYPE_OnePoint:
                     c.OnePointOffset = ReadLimitedInt(nodemodel, "OnePointOffset", -490, 490) + 500;
                     c.OnePointValue = ReadLimitedInt(nodemodel, "OnePointValue", -490, 490) + 500;
                     break;
 
-                case CALCTYPE.multipoint:
+                case CALCTYPE.CALCTYPE_MultiPoint:
                     System.Xml.XmlNodeList values = nodemodel.SelectSingleNode("Values").SelectNodes("Value");
                     if (values.Count != 9)
                         throw new Exception("Values count error: " + values.Count + "(but need 9)");
@@ -329,11 +336,11 @@ namespace PrileRia
                 LoadChannelV10(xmlNode.SelectSingleNode("Clutch"), dev.ClutchChannel, false, filterForm.cb_ClutchStartDead.Checked, filterForm.cb_ClutchEndDead.Checked, false, filterForm.cb_ClutchAdj.Checked);
                 if (num == 100)
                 {
-                    LoadChannelV10(xmlNode.SelectSingleNode("Break"), dev.BreakChannel, true, filterForm.cb_ClutchStartDead.Checked, filterForm.cb_BreakEndDead.Checked, filterForm.cb_BreakBreakLimit.Checked, filterForm.cb_BreakAdj.Checked);
+                    LoadChannelV10(xmlNode.SelectSingleNode("Break"), dev.BreakChannel, true, filterForm.cb_BreakStartDead.Checked, filterForm.cb_BreakEndDead.Checked, filterForm.cb_BreakBreakLimit.Checked, filterForm.cb_BreakAdj.Checked);
                 }
                 else
                 {
-                    LoadChannelV11(xmlNode.SelectSingleNode("Brake"), dev.BreakChannel, true, filterForm.cb_ClutchStartDead.Checked, filterForm.cb_BreakEndDead.Checked, filterForm.cb_BreakBreakLimit.Checked, filterForm.cb_BreakAdj.Checked);
+                    LoadChannelV11(xmlNode.SelectSingleNode("Brake"), dev.BreakChannel, true, filterForm.cb_BreakStartDead.Checked, filterForm.cb_BreakEndDead.Checked, filterForm.cb_BreakBreakLimit.Checked, filterForm.cb_BreakAdj.Checked);
                 }
                 LoadChannelV10(xmlNode.SelectSingleNode("Throttle"), dev.ThrottleChannel, false, filterForm.cb_ThrottleStartDead.Checked, filterForm.cb_ThrottleEndDead.Checked, false, filterForm.cb_ThrottleAdj.Checked);
                 return 0;
@@ -393,19 +400,19 @@ namespace PrileRia
             {
                 switch (k)
                 {
-                    case KeyEventType.brake_press_max:
+                    case KeyEventType.BRAKE_ENDDEAD:
                         return (float)((10000 - currentDevice.BreakChannel.DeadZoneMax) / 100.0);
-                    case KeyEventType.brake_growth:
+                    case KeyEventType.BRAKE_OUT_LIMIT:
                         return currentDevice.BreakChannel.BreakOutputLimit / 10f;
-                    case KeyEventType.throttle_exp:
+                    case KeyEventType.THROTTLE_EXP:
                         return (float)((currentDevice.ThrottleChannel.Exponent - 32767) / 1000.0);
-                    case KeyEventType.brake_exp:
+                    case KeyEventType.BRAKE_EXP:
                         return (float)((currentDevice.BreakChannel.Exponent - 32767) / 1000.0);
-                    case KeyEventType.clutch_exp:
+                    case KeyEventType.CLUTCH_EXP:
                         return (float)((currentDevice.ClutchChannel.Exponent - 32767) / 1000.0);
-                    case KeyEventType.clutch_1p_value_pre:
+                    case KeyEventType.CLUTCH_1POINT:
                         return (float)((currentDevice.ClutchChannel.OnePointValue - 500) / 10.0);
-                    case KeyEventType.clutch_1p_offset:
+                    case KeyEventType.CLUTCH_1POINT_OFFSET:
                         return (float)((currentDevice.ClutchChannel.OnePointOffset - 500) / 10.0);
                 }
             }

@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
@@ -7,6 +8,9 @@ namespace PrileRia
     {
         [DllImport("msvcrt.dll", CallingConvention = CallingConvention.Cdecl)]
         internal static extern void free(void* ptr);
+
+        [DllImport("msvcrt.dll", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern void* malloc(UIntPtr size);
 
         [DllImport("kernel32.dll", SetLastError = true)]
         internal static extern int CloseHandle(void* handle);
