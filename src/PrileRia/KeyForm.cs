@@ -38,6 +38,17 @@ namespace PrileRia
             this.Controls.Add(tb);
         }
 
+        private void AddCheckBox(string name, int x, int y, bool isChecked, System.EventHandler changed)
+        {
+            CheckBox cb = new CheckBox();
+            cb.Name = name;
+            cb.Location = new Point(x, y);
+            cb.Size = new Size(20, 20);
+            cb.Checked = isChecked;
+            cb.CheckedChanged += changed;
+            this.Controls.Add(cb);
+        }
+
         private void InitializeComponent()
         {
             this.SuspendLayout();
@@ -63,21 +74,8 @@ namespace PrileRia
                 tbValue.TextChanged += new System.EventHandler(tb_Value_TextChanged);
                 this.Controls.Add(tbValue);
 
-                CheckBox cbShow = new CheckBox();
-                cbShow.Name = "cb" + item.boxName + "ISD";
-                cbShow.Location = new Point(595, y);
-                cbShow.Size = new Size(20, 20);
-                cbShow.Checked = item.isShow;
-                cbShow.CheckedChanged += new System.EventHandler(cb_Show_CheckedChanged);
-                this.Controls.Add(cbShow);
-
-                CheckBox cbSound = new CheckBox();
-                cbSound.Name = "cb" + item.boxName + "SN";
-                cbSound.Location = new Point(662, y);
-                cbSound.Size = new Size(20, 20);
-                cbSound.Checked = KeyEvent.IsSoundNot(item.type);
-                cbSound.CheckedChanged += new System.EventHandler(cb_Sound_CheckedChanged);
-                this.Controls.Add(cbSound);
+                AddCheckBox("cb" + item.boxName + "ISD", 595, y, item.isShow, cb_Show_CheckedChanged);
+                AddCheckBox("cb" + item.boxName + "SN", 662, y, KeyEvent.IsSoundNot(item.type), cb_Sound_CheckedChanged);
                 y += 30;
             }
 
