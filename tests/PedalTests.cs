@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading;
+using System.Windows.Forms;
 using PrileRia;
 using Xunit;
 
@@ -38,6 +39,8 @@ public class PedalTests : PedalTestBase
         sent.OnePointOffset = 300;
         sent.MultiPointArray = new int[] { 5, 15, 25, 35, 45, 55, 65, 75, 85 };
         Module1.ComFW_SendConfig(dev, sent);
+        dev.SendData(new byte[] { (byte)Cmds.COMMAND_SAVECONFIG });
+        TestPedal.WaitFor(dev, Cmds.COMMAND_SAVECONFIG);
         dev.SendData(new byte[] { (byte)Cmds.COMMAND_LOADCONFIG });
 
         byte[] answer;
@@ -46,6 +49,10 @@ public class PedalTests : PedalTestBase
         while (answer[1] != 1);
         Channel read = new Channel(1);
         Module1.ComFW_ProecessConfig(read, answer);
+        // the pedal keeps its defaults for the other tests
+        Module1.ComFW_SendConfig(dev, new Channel(1));
+        dev.SendData(new byte[] { (byte)Cmds.COMMAND_SAVECONFIG });
+        TestPedal.WaitFor(dev, Cmds.COMMAND_SAVECONFIG);
 
         Assert.Equal(new object[] { 1000, 60000, 150, 2500, 900, type }, new object[] { read.CalibMin, read.CalibMax, read.DeadZoneMin, read.DeadZoneMax, read.BreakOutputLimit, read.CalcType });
         if (type == CALCTYPE.CALCTYPE_Exponential)
@@ -54,6 +61,27 @@ public class PedalTests : PedalTestBase
             Assert.Equal(new[] { 700, 300 }, new[] { read.OnePointValue, read.OnePointOffset });
         if (type == CALCTYPE.CALCTYPE_MultiPoint)
             Assert.Equal(sent.MultiPointArray, read.MultiPointArray);
+    }
+
+    [Fact]
+    public void MultiPointTenthSurvivesAnIndexChange()
+    {
+        Global.CurrentDevice = TestPedal.Open();
+        using (MainForm form = new MainForm())
+        {
+            HidDevice dev = Global.CurrentDevice;
+            foreach (string pedal in new[] { "Clutch", "Break", "Throttle" })
+            {
+                NumericUpDown index = (NumericUpDown)form.Controls.Find("nud_" + pedal + "_MPindex", true)[0];
+                NumericUpDown value = (NumericUpDown)form.Controls.Find("nud_" + pedal + "_MPvalue", true)[0];
+                value.Value = 12.5m;
+                index.Value = 2;
+                index.Value = 1;
+                Assert.Equal(12.5m, value.Value);
+            }
+            Assert.Equal(new[] { 125, 125, 125 }, new[] { dev.ClutchChannel.MultiPointArray[0], dev.BreakChannel.MultiPointArray[0], dev.ThrottleChannel.MultiPointArray[0] });
+        }
+        Global.CurrentDevice = null;
     }
 
     [Fact]

@@ -237,10 +237,11 @@ static void pedal_command(handle_t *h, const uint8_t *d)
     case CMD_LOADCONFIG:
         for (int i = 1; i < 64; i++)
             bare &= d[i] == 0;
-        if (bare)
+        if (bare) {
+            memcpy(p->config, p->saved, sizeof p->saved);
             for (int ch = 0; ch < 3; ch++)
                 answer(h, p->config[ch], 31);
-        else if (d[1] < 3)
+        } else if (d[1] < 3)
             memcpy(p->config[d[1]], d, 31);
         break;
     case CMD_SAVECONFIG:

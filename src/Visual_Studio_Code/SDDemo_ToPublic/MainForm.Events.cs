@@ -177,17 +177,17 @@ namespace PrileRia {
             Channel ch = GetTagChannel(nud.Tag);
             int index = ((int)nud.Value) - 1;
             if (ch == Global.CurrentDevice.ClutchChannel) {
-                decimal val = (decimal)(ch.MultiPointArray[index] / 10);
+                decimal val = (decimal)(ch.MultiPointArray[index] / 10.0f);
                 nud_Clutch_MPvalue.Value = val;
             }
 
             if (ch == Global.CurrentDevice.BreakChannel) {
-                decimal val = (decimal)(ch.MultiPointArray[index] / 10);
+                decimal val = (decimal)(ch.MultiPointArray[index] / 10.0f);
                 this.nud_Break_MPvalue.Value = val;
             }
 
             if (ch == Global.CurrentDevice.ThrottleChannel) {
-                decimal val = (decimal)(ch.MultiPointArray[index] / 10);
+                decimal val = (decimal)(ch.MultiPointArray[index] / 10.0f);
                 this.nud_Throttle_MPvalue.Value = val;
             }
 
