@@ -41,11 +41,11 @@ internal class Channel
         this.ChannelValueCalculated = 0;
 
         this._ChannelIndex = ChannelIndex;
-        if (ChannelIndex == 3)
+        if (ChannelIndex == 2)
         {
             this.guiInfo = ChannelGlobal.ch3;
         }
-        else if (ChannelIndex == 2)
+        else if (ChannelIndex == 1)
         {
             this.guiInfo = ChannelGlobal.ch2;
         }
@@ -121,6 +121,8 @@ internal class Channel
         StringFormat drawFormat = new StringFormat();
         drawFormat.Alignment = StringAlignment.Center;
         g.DrawString(InforString, fontName, Brushes.Black, this.guiInfo.DeadZoneGUISize.X * 0.5f, 2, drawFormat);
+        fontName.Dispose();
+        drawFormat.Dispose();
     }
 
     public void PaintInput(PaintEventArgs e)
@@ -156,7 +158,7 @@ internal class Channel
 
         Rectangle rect = new Rectangle(10, 0, paintBox.X - 11, paintBox.Y - 11);
         Color color = Color.Black;
-        graph.DrawRectangle(new Pen(color), rect);
+        using (Pen rectPen = new Pen(color)) graph.DrawRectangle(rectPen, rect);
 
         float y_div = rect.Height / 10f;
         float x_div = rect.Width / 10f;
@@ -189,10 +191,11 @@ internal class Channel
                     }
             }
         }
+        blackPen.Dispose();
 
         System.Drawing.Drawing2D.GraphicsState state = graph.Save();
         Rectangle clipRect = new Rectangle(rect.X + 1, rect.Y + 1, rect.Width - 1, rect.Height - 1);
-        graph.Clip = new Region(clipRect);
+        using (Region clipRegion = new Region(clipRect)) graph.Clip = clipRegion;
 
         graph.TranslateTransform(rect.X, rect.Y);
         graph.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
@@ -285,7 +288,7 @@ internal class Channel
         float inValue = this.ChannelValueDeadZone;
         int xPos = (int)(inValue / (65535f / rect.Width));
         float outValue = this.ChannelValueCalculated;
-        int yPos = (int)(outValue / (65535f / rect.Width));
+        int yPos = (int)(outValue / (65535f / rect.Height));
         int outposY = rect.Height - yPos;
 
         graph.DrawLine(whiteLine, xPos, 0, xPos, rect.Height);

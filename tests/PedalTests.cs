@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -99,6 +100,17 @@ public class PedalTests : PedalTestBase
         Assert.Equal(new[] { false, true, false }, new[] { clutch, brake, throttle });
         Channel c = dev.BreakChannel;
         Assert.Equal(new[] { 32768, 32768, 32768 }, new[] { c.ChannelValue, c.ChannelValueDeadZone, c.ChannelValueCalculated });
+
+        // a chart twice as wide as high draws the output line at half its 99 pixel high plot
+        Panel box = new Panel { Width = 210, Height = 110 };
+        c.guiInfo = new ChannelGUIInfo(box, box, box, box);
+        Channel.SetChannelGUIInfo(c.guiInfo, c.guiInfo, c.guiInfo);
+        using (Bitmap chart = new Bitmap(210, 110))
+        {
+            using (Graphics g = Graphics.FromImage(chart))
+                c.PaintAdjustment(new PaintEventArgs(g, new Rectangle(0, 0, 210, 110)));
+            Assert.Equal(Color.FromArgb(230, 230, 230).ToArgb(), chart.GetPixel(160, 50).ToArgb());
+        }
     }
 
     [Fact]

@@ -20,6 +20,7 @@ namespace PrileRia {
                         Global.CurrentDevice = null;
                     UpdateProductPages();
                     FindNewDevice();
+                    j--;
                     continue;
                 }
 
@@ -332,12 +333,16 @@ namespace PrileRia {
             if (KeyEvent.IsSoundNot(k.type)){
                 ResourceManager resourceManager = new ResourceManager("PrileRia.res.Media", this.GetType().Assembly);
                 resourceManager.GetResourceSet(System.Globalization.CultureInfo.CurrentUICulture, true, true);
-                System.Media.SoundPlayer player = new System.Media.SoundPlayer((System.IO.Stream)resourceManager.GetObject("switch"));
+                System.IO.Stream sound = (System.IO.Stream)resourceManager.GetObject("switch");
+                System.Media.SoundPlayer player = new System.Media.SoundPlayer(sound);
                 try {
                     player.Load();
                     player.Play();
                 } catch(Exception x) {
                     System.Diagnostics.Debug.WriteLine("Exp: {0}", x);
+                } finally {
+                    player.Dispose();
+                    sound.Dispose();
                 }
             }
 

@@ -71,7 +71,7 @@ namespace PrileRia
 
         internal static double performeSetGetValue(bool isSet, TextBox tb, double value)
         {
-            int valueInt = (int)(value * 100.0);
+            int valueInt = (int)round(value * 100.0);
 
             foreach (KeyEventItem keyEventItem in GlobalKeyF.keyEventList)
             {
@@ -328,21 +328,23 @@ namespace PrileRia
                 {
                     return 4;
                 }
-                FilterForm filterForm = new FilterForm();
-                if (filterForm.ShowDialog(parent) == DialogResult.Cancel)
+                using (FilterForm filterForm = new FilterForm())
                 {
-                    return -1;
+                    if (filterForm.ShowDialog(parent) == DialogResult.Cancel)
+                    {
+                        return -1;
+                    }
+                    LoadChannelV10(xmlNode.SelectSingleNode("Clutch"), dev.ClutchChannel, false, filterForm.cb_ClutchStartDead.Checked, filterForm.cb_ClutchEndDead.Checked, false, filterForm.cb_ClutchAdj.Checked);
+                    if (num == 100)
+                    {
+                        LoadChannelV10(xmlNode.SelectSingleNode("Break"), dev.BreakChannel, true, filterForm.cb_BreakStartDead.Checked, filterForm.cb_BreakEndDead.Checked, filterForm.cb_BreakBreakLimit.Checked, filterForm.cb_BreakAdj.Checked);
+                    }
+                    else
+                    {
+                        LoadChannelV11(xmlNode.SelectSingleNode("Brake"), dev.BreakChannel, true, filterForm.cb_BreakStartDead.Checked, filterForm.cb_BreakEndDead.Checked, filterForm.cb_BreakBreakLimit.Checked, filterForm.cb_BreakAdj.Checked);
+                    }
+                    LoadChannelV10(xmlNode.SelectSingleNode("Throttle"), dev.ThrottleChannel, false, filterForm.cb_ThrottleStartDead.Checked, filterForm.cb_ThrottleEndDead.Checked, false, filterForm.cb_ThrottleAdj.Checked);
                 }
-                LoadChannelV10(xmlNode.SelectSingleNode("Clutch"), dev.ClutchChannel, false, filterForm.cb_ClutchStartDead.Checked, filterForm.cb_ClutchEndDead.Checked, false, filterForm.cb_ClutchAdj.Checked);
-                if (num == 100)
-                {
-                    LoadChannelV10(xmlNode.SelectSingleNode("Break"), dev.BreakChannel, true, filterForm.cb_BreakStartDead.Checked, filterForm.cb_BreakEndDead.Checked, filterForm.cb_BreakBreakLimit.Checked, filterForm.cb_BreakAdj.Checked);
-                }
-                else
-                {
-                    LoadChannelV11(xmlNode.SelectSingleNode("Brake"), dev.BreakChannel, true, filterForm.cb_BreakStartDead.Checked, filterForm.cb_BreakEndDead.Checked, filterForm.cb_BreakBreakLimit.Checked, filterForm.cb_BreakAdj.Checked);
-                }
-                LoadChannelV10(xmlNode.SelectSingleNode("Throttle"), dev.ThrottleChannel, false, filterForm.cb_ThrottleStartDead.Checked, filterForm.cb_ThrottleEndDead.Checked, false, filterForm.cb_ThrottleAdj.Checked);
                 return 0;
             }
             catch (Exception ex)
