@@ -67,7 +67,7 @@ internal class Channel
         ChannelGlobal.CoverBlack = new SolidBrush(Color.FromArgb(60, 0, 0, 0));
         ChannelGlobal.LightBlueSelect = new SolidBrush(Color.FromArgb(255, 54, 220, 120));
         ChannelGlobal.LinePen = new Pen(ChannelGlobal.LightBlue, 2);
-        ChannelGlobal.LinePen2 = new Pen(ChannelGlobal.Gray, 2);
+        ChannelGlobal.GrayLinePen = new Pen(ChannelGlobal.Gray, 2);
     }
 
     public void ResetDefault()
@@ -152,7 +152,7 @@ internal class Channel
         Brush selectColor = ChannelGlobal.LightBlueSelect;
 
         Pen blueLine = ChannelGlobal.LinePen;
-        Pen whiteLine = ChannelGlobal.LinePen2;
+        Pen whiteLine = ChannelGlobal.GrayLinePen;
 
         Graphics graph = e.Graphics;
 
@@ -311,7 +311,7 @@ internal class ChannelGlobal
     public static SolidBrush LightBlueSelect;
 
     public static Pen LinePen;
-    public static Pen LinePen2;
+    public static Pen GrayLinePen;
 }
 
 internal partial class HidDevice

@@ -136,56 +136,56 @@ namespace PrileRia
 
         internal static unsafe void ComFW_ProcessValues(HidDevice dev, byte[] recvBytes, bool* NeedUpdateClutch, bool* NeedUpdateBreak, bool* NeedUpdateThrottle)
         {
-            int value, value2, value3;
+            int rawValue, deadZoneValue, calculatedValue;
 
             Channel clutchChannel = dev.ClutchChannel;
             Channel breakChannel = dev.BreakChannel;
             Channel throttleChannel = dev.ThrottleChannel;
 
-            value = (recvBytes[2] * 256) + recvBytes[1];
-            value2 = (recvBytes[4] * 256) + recvBytes[3];
-            value3 = (recvBytes[6] * 256) + recvBytes[5];
+            rawValue = (recvBytes[2] * 256) + recvBytes[1];
+            deadZoneValue = (recvBytes[4] * 256) + recvBytes[3];
+            calculatedValue = (recvBytes[6] * 256) + recvBytes[5];
 
-            if ((clutchChannel.ChannelValue != value) ||
-                (clutchChannel.ChannelValueDeadZone != value2) ||
-                (clutchChannel.ChannelValueCalculated != value3))
+            if ((clutchChannel.ChannelValue != rawValue) ||
+                (clutchChannel.ChannelValueDeadZone != deadZoneValue) ||
+                (clutchChannel.ChannelValueCalculated != calculatedValue))
             {
                 *NeedUpdateClutch = true;
             }
 
-            clutchChannel.ChannelValue = value;
-            clutchChannel.ChannelValueDeadZone = value2;
-            clutchChannel.ChannelValueCalculated = value3;
+            clutchChannel.ChannelValue = rawValue;
+            clutchChannel.ChannelValueDeadZone = deadZoneValue;
+            clutchChannel.ChannelValueCalculated = calculatedValue;
 
-            value = (recvBytes[8] * 256) + recvBytes[7];
-            value2 = (recvBytes[10] * 256) + recvBytes[9];
-            value3 = (recvBytes[12] * 256) + recvBytes[11];
+            rawValue = (recvBytes[8] * 256) + recvBytes[7];
+            deadZoneValue = (recvBytes[10] * 256) + recvBytes[9];
+            calculatedValue = (recvBytes[12] * 256) + recvBytes[11];
 
-            if ((breakChannel.ChannelValue != value) ||
-                (breakChannel.ChannelValueDeadZone != value2) ||
-                (breakChannel.ChannelValueCalculated != value3))
+            if ((breakChannel.ChannelValue != rawValue) ||
+                (breakChannel.ChannelValueDeadZone != deadZoneValue) ||
+                (breakChannel.ChannelValueCalculated != calculatedValue))
             {
                 *NeedUpdateBreak = true;
             }
 
-            breakChannel.ChannelValue = value;
-            breakChannel.ChannelValueDeadZone = value2;
-            breakChannel.ChannelValueCalculated = value3;
+            breakChannel.ChannelValue = rawValue;
+            breakChannel.ChannelValueDeadZone = deadZoneValue;
+            breakChannel.ChannelValueCalculated = calculatedValue;
 
-            value = (recvBytes[14] * 256) + recvBytes[13];
-            value2 = (recvBytes[16] * 256) + recvBytes[15];
-            value3 = (recvBytes[18] * 256) + recvBytes[17];
+            rawValue = (recvBytes[14] * 256) + recvBytes[13];
+            deadZoneValue = (recvBytes[16] * 256) + recvBytes[15];
+            calculatedValue = (recvBytes[18] * 256) + recvBytes[17];
 
-            if ((throttleChannel.ChannelValue != value) ||
-                (throttleChannel.ChannelValueDeadZone != value2) ||
-                (throttleChannel.ChannelValueCalculated != value3))
+            if ((throttleChannel.ChannelValue != rawValue) ||
+                (throttleChannel.ChannelValueDeadZone != deadZoneValue) ||
+                (throttleChannel.ChannelValueCalculated != calculatedValue))
             {
                 *NeedUpdateThrottle = true;
             }
 
-            throttleChannel.ChannelValue = value;
-            throttleChannel.ChannelValueDeadZone = value2;
-            throttleChannel.ChannelValueCalculated = value3;
+            throttleChannel.ChannelValue = rawValue;
+            throttleChannel.ChannelValueDeadZone = deadZoneValue;
+            throttleChannel.ChannelValueCalculated = calculatedValue;
         }
 
         internal static bool ComFW_SendUpdateStart(HidDevice h)

@@ -48,7 +48,7 @@ namespace PrileRia
         public static UpdateProgressForm updateForm = null;
     }
 
-    class Global2
+    class GlobalKeyForm
     {
         public static KeyForm keyform = null;
     }

@@ -115,10 +115,10 @@ namespace PrileRia
             TextBox tb = GlobalKeyF.currentTb;
             if (tb == null)
                 return;
-            KeyType kk = new KeyType();
-            kk.DevPVID = DevPVID;
-            kk.Button = butt;
-            tb.Text = Module1.performeGetSetKey(true, tb, kk).ToString();
+            KeyType key = new KeyType();
+            key.DevPVID = DevPVID;
+            key.Button = butt;
+            tb.Text = Module1.performeGetSetKey(true, tb, key).ToString();
             KeyEvent.Save();
         }
 
@@ -167,7 +167,7 @@ namespace PrileRia
         private void KeyForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             GlobalKeyF.currentTb = null;
-            Global2.keyform = null;
+            GlobalKeyForm.keyform = null;
         }
     }
 }

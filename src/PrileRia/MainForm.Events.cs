@@ -122,31 +122,31 @@ namespace PrileRia {
         }
 
         private void rb_Linear_CheckedChanged(object sender, EventArgs e) {
-            RadioButton ch = (RadioButton)sender;
-            Channel entry = GetTagChannel(ch.Tag);
-            entry.CalcType = CALCTYPE.CALCTYPE_Linear;
-            UpdateConfig(entry);
+            RadioButton rb = (RadioButton)sender;
+            Channel ch = GetTagChannel(rb.Tag);
+            ch.CalcType = CALCTYPE.CALCTYPE_Linear;
+            UpdateConfig(ch);
         }
 
         private void rb_Exponential_CheckedChanged(object sender, EventArgs e) {
-            RadioButton ch = (RadioButton)sender;
-            Channel entry = GetTagChannel(ch.Tag);
-            entry.CalcType = CALCTYPE.CALCTYPE_Exponential;
-            UpdateConfig(entry);
+            RadioButton rb = (RadioButton)sender;
+            Channel ch = GetTagChannel(rb.Tag);
+            ch.CalcType = CALCTYPE.CALCTYPE_Exponential;
+            UpdateConfig(ch);
         }
 
         private void rb_OnePoint_CheckedChanged(object sender, EventArgs e) {
-            RadioButton ch = (RadioButton)sender;
-            Channel entry = GetTagChannel(ch.Tag);
-            entry.CalcType = CALCTYPE.CALCTYPE_OnePoint;
-            UpdateConfig(entry);
+            RadioButton rb = (RadioButton)sender;
+            Channel ch = GetTagChannel(rb.Tag);
+            ch.CalcType = CALCTYPE.CALCTYPE_OnePoint;
+            UpdateConfig(ch);
         }
 
         private void rb_MultiPoint_CheckedChanged(object sender, EventArgs e) {
-            RadioButton ch = (RadioButton)sender;
-            Channel entry = GetTagChannel(ch.Tag);
-            entry.CalcType = CALCTYPE.CALCTYPE_MultiPoint;
-            UpdateConfig(entry);
+            RadioButton rb = (RadioButton)sender;
+            Channel ch = GetTagChannel(rb.Tag);
+            ch.CalcType = CALCTYPE.CALCTYPE_MultiPoint;
+            UpdateConfig(ch);
         }
 
         private void nup_ExpValue_ValueChanged(object sender, EventArgs e) {
@@ -308,18 +308,18 @@ namespace PrileRia {
         }
 
         private void timer1_Tick(object sender, EventArgs e) {
-            label1.Text = "Data per second: "+ Module1.pz;
-            Module1.pz = 0;
+            label1.Text = "Data per second: "+ Module1.DataCounter;
+            Module1.DataCounter = 0;
         }
 
         private void bt_keys_Click(object sender, EventArgs e) {
-            Global2.keyform = new KeyForm();
-            Global2.keyform.ShowDialog(this);
+            GlobalKeyForm.keyform = new KeyForm();
+            GlobalKeyForm.keyform.ShowDialog(this);
         }
 
         private void JoyEvent(uint DevPVID, uint butt) {
-            if (Global2.keyform != null) {
-                Global2.keyform.JoystickEvent(DevPVID, butt);
+            if (GlobalKeyForm.keyform != null) {
+                GlobalKeyForm.keyform.JoystickEvent(DevPVID, butt);
             }
         }
 

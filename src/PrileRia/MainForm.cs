@@ -56,7 +56,7 @@ namespace PrileRia {
                 break;
 
                 case Cmds.COMMAND_VALUES:
-                Module1.pz = Module1.pz + 1;
+                Module1.DataCounter = Module1.DataCounter + 1;
                 ProcessValues(dev, recvBytes);
                 break;
 
@@ -409,13 +409,13 @@ namespace PrileRia {
         }
 
         public MainForm() {
-            bool destroyer = false;
+            bool initialized = false;
             try {
                 InitializeComponent();
                 InitOther();
-                destroyer = true;
+                initialized = true;
             } finally {
-                if (destroyer == false)
+                if (initialized == false)
                     base.Dispose(true);
             }
         }

@@ -6,7 +6,7 @@ namespace PrileRia
 {
     unsafe partial class Module1
     {
-        internal static int pz = 0;
+        internal static int DataCounter = 0;
         internal static int GUIScaleValue = 100;
 
         internal static double round(double value)
@@ -25,31 +25,31 @@ namespace PrileRia
             return (uint)GUIScaleValue;
         }
 
-        internal static KeyType performeGetSetKey(bool isSet, TextBox tb, KeyType kk)
+        internal static KeyType performeGetSetKey(bool isSet, TextBox tb, KeyType key)
         {
             foreach (KeyEventItem keyEventItem in GlobalKeyF.keyEventList)
             {
                 if (tb.Name.CompareTo("tb" + keyEventItem.boxName + "DEC") == 0)
                 {
                     if (isSet)
-                        KeyEvent.SetKeyDec(keyEventItem.type, kk);
+                        KeyEvent.SetKeyDec(keyEventItem.type, key);
                     return KeyEvent.GetKeyDec(keyEventItem.type);
                 }
                 else if (tb.Name.CompareTo("tb" + keyEventItem.boxName + "INC") == 0)
                 {
                     if (isSet)
-                        KeyEvent.SetKeyInc(keyEventItem.type, kk);
+                        KeyEvent.SetKeyInc(keyEventItem.type, key);
                     return KeyEvent.GetKeyInc(keyEventItem.type);
                 }
             }
             return new KeyType();
         }
 
-        internal static void performeSetShow(CheckBox tb, bool isshow)
+        internal static void performeSetShow(CheckBox cb, bool isshow)
         {
             foreach (KeyEventItem keyEventItem in GlobalKeyF.keyEventList)
             {
-                if (tb.Name.CompareTo("cb" + keyEventItem.boxName + "ISD") == 0)
+                if (cb.Name.CompareTo("cb" + keyEventItem.boxName + "ISD") == 0)
                 {
                     KeyEvent.SetShow(keyEventItem.type, isshow);
                     return;
@@ -57,11 +57,11 @@ namespace PrileRia
             }
         }
 
-        internal static void performeSetSoundNot(CheckBox tb, bool not)
+        internal static void performeSetSoundNot(CheckBox cb, bool not)
         {
             foreach (KeyEventItem keyEventItem in GlobalKeyF.keyEventList)
             {
-                if (tb.Name.CompareTo("cb" + keyEventItem.boxName + "SN") == 0)
+                if (cb.Name.CompareTo("cb" + keyEventItem.boxName + "SN") == 0)
                 {
                     KeyEvent.SetSoundNot(keyEventItem.type, not);
                     return;
@@ -133,31 +133,31 @@ namespace PrileRia
         {
             System.Xml.XmlElement xmlElement = xml.CreateElement(name);
             xmlElement.AppendChild(xml.CreateComment("Range 0 to 10000 (100.0)"));
-            System.Xml.XmlElement xmlElement2 = xml.CreateElement("DeadZoneMin");
-            xmlElement2.InnerText = c.DeadZoneMin.ToString();
-            xmlElement.AppendChild(xmlElement2);
+            System.Xml.XmlElement valueElement = xml.CreateElement("DeadZoneMin");
+            valueElement.InnerText = c.DeadZoneMin.ToString();
+            xmlElement.AppendChild(valueElement);
             if (name == "Brake")
             {
                 xmlElement.AppendChild(xml.CreateComment("Range 0 (100.0) to 10000 (0.0)"));
-                xmlElement2 = xml.CreateElement("MaxBrakeForce");
-                xmlElement2.InnerText = c.DeadZoneMax.ToString();
-                xmlElement.AppendChild(xmlElement2);
+                valueElement = xml.CreateElement("MaxBrakeForce");
+                valueElement.InnerText = c.DeadZoneMax.ToString();
+                xmlElement.AppendChild(valueElement);
                 xmlElement.AppendChild(xml.CreateComment("Range 0 to 1000 (100.0)"));
-                xmlElement2 = xml.CreateElement("BrakeOutputLimit");
-                xmlElement2.InnerText = c.BreakOutputLimit.ToString();
-                xmlElement.AppendChild(xmlElement2);
+                valueElement = xml.CreateElement("BrakeOutputLimit");
+                valueElement.InnerText = c.BreakOutputLimit.ToString();
+                xmlElement.AppendChild(valueElement);
             }
             else
             {
                 xmlElement.AppendChild(xml.CreateComment("Range 0 to 10000 (100.0)"));
-                xmlElement2 = xml.CreateElement("DeadZoneMax");
-                xmlElement2.InnerText = c.DeadZoneMax.ToString();
-                xmlElement.AppendChild(xmlElement2);
+                valueElement = xml.CreateElement("DeadZoneMax");
+                valueElement.InnerText = c.DeadZoneMax.ToString();
+                xmlElement.AppendChild(valueElement);
             }
             xmlElement.AppendChild(xml.CreateComment("Type: 0 - Linear, 1 - Exponentinal, 2 - Onepoint, 3 - Multipoint"));
-            xmlElement2 = xml.CreateElement("CalcType");
-            xmlElement2.InnerText = ((int)c.CalcType).ToString();
-            xmlElement.AppendChild(xmlElement2);
+            valueElement = xml.CreateElement("CalcType");
+            valueElement.InnerText = ((int)c.CalcType).ToString();
+            xmlElement.AppendChild(valueElement);
             AppendCalcValues(xml, c, xmlElement);
             return xmlElement;
         }
@@ -169,12 +169,12 @@ namespace PrileRia
                 System.Xml.XmlDocument xmlDocument = new System.Xml.XmlDocument();
                 xmlDocument.AppendChild(xmlDocument.CreateXmlDeclaration("1.0", "UTF-8", null));
                 System.Xml.XmlElement xmlElement = xmlDocument.CreateElement("WelveliaConfig");
-                System.Xml.XmlAttribute xmlAttribute = xmlDocument.CreateAttribute("version");
-                xmlAttribute.Value = "1.1";
-                xmlElement.Attributes.Append(xmlAttribute);
-                System.Xml.XmlAttribute xmlAttribute2 = xmlDocument.CreateAttribute("model");
-                xmlAttribute2.Value = "propedal";
-                xmlElement.Attributes.Append(xmlAttribute2);
+                System.Xml.XmlAttribute versionAttribute = xmlDocument.CreateAttribute("version");
+                versionAttribute.Value = "1.1";
+                xmlElement.Attributes.Append(versionAttribute);
+                System.Xml.XmlAttribute modelAttribute = xmlDocument.CreateAttribute("model");
+                modelAttribute.Value = "propedal";
+                xmlElement.Attributes.Append(modelAttribute);
                 xmlElement.AppendChild(CreateChannelElement(xmlDocument, dev.ClutchChannel, "Clutch"));
                 xmlElement.AppendChild(CreateChannelElement(xmlDocument, dev.BreakChannel, "Brake"));
                 xmlElement.AppendChild(CreateChannelElement(xmlDocument, dev.ThrottleChannel, "Throttle"));
@@ -183,9 +183,9 @@ namespace PrileRia
                 {
                     xmlDocument.Save(filename);
                 }
-                catch (System.Xml.XmlException inner)
+                catch (System.Xml.XmlException ex)
                 {
-                    MessageBox.Show("XML save error: " + inner.Message, "");
+                    MessageBox.Show("XML save error: " + ex.Message, "");
                 }
             }
             catch (Exception ex)
@@ -202,10 +202,10 @@ namespace PrileRia
             {
                 result = Math.Max(limitMin, Math.Min(int.Parse(xmlNode.InnerText), limitMax));
             }
-            catch (FormatException inner)
+            catch (FormatException ex)
             {
                 MessageBox.Show("Numeric convert error \"" + xmlNode.InnerText + "\" in " + name, "");
-                throw inner;
+                throw ex;
             }
             return result;
         }
@@ -302,7 +302,7 @@ namespace PrileRia
         {
             try
             {
-                int num = 0;
+                int version = 0;
                 System.Xml.XmlDocument xmlDocument = new System.Xml.XmlDocument();
                 xmlDocument.XmlResolver = null;
                 xmlDocument.Load(filename);
@@ -311,16 +311,16 @@ namespace PrileRia
                 {
                     return 2;
                 }
-                System.Xml.XmlNode namedItem = xmlNode.Attributes.GetNamedItem("version");
-                if (namedItem.Value == "1.0")
+                System.Xml.XmlNode versionNode = xmlNode.Attributes.GetNamedItem("version");
+                if (versionNode.Value == "1.0")
                 {
-                    num = 100;
+                    version = 100;
                 }
-                if (namedItem.Value == "1.1")
+                if (versionNode.Value == "1.1")
                 {
-                    num = 101;
+                    version = 101;
                 }
-                if (num == 0)
+                if (version == 0)
                 {
                     return 3;
                 }
@@ -335,7 +335,7 @@ namespace PrileRia
                         return -1;
                     }
                     LoadChannelV10(xmlNode.SelectSingleNode("Clutch"), dev.ClutchChannel, false, filterForm.cb_ClutchStartDead.Checked, filterForm.cb_ClutchEndDead.Checked, false, filterForm.cb_ClutchAdj.Checked);
-                    if (num == 100)
+                    if (version == 100)
                     {
                         LoadChannelV10(xmlNode.SelectSingleNode("Break"), dev.BreakChannel, true, filterForm.cb_BreakStartDead.Checked, filterForm.cb_BreakEndDead.Checked, filterForm.cb_BreakBreakLimit.Checked, filterForm.cb_BreakAdj.Checked);
                     }
