@@ -65,7 +65,7 @@ namespace PrileRia
             Debug.WriteLine("SendConfig ToFW: ch: {0}", c.ChannelIndex);
             byte[] sendBuf = new byte[31];
 
-            sendBuf[0] = 3;                                   //setcommand
+            sendBuf[0] = (byte)Cmds.COMMAND_LOADCONFIG;       //setcommand
             sendBuf[1] = (byte)c.ChannelIndex;                //chanelnum
             sendBuf[2] = (byte)(c.CalibMin & (0xFF));         //chanel calibrate min
             sendBuf[3] = (byte)(c.CalibMin >> 8);             //chanel calibrate min
