@@ -100,14 +100,13 @@ internal class Channel
 
         g.FillRectangle(whiteCover, 0, 0, this.guiInfo.DeadZoneGUISize.X, this.guiInfo.DeadZoneGUISize.Y);
 
-        float inVal = this.ChannelValue;
-        g.FillRectangle(blueCover, 0, 0, (int)(inVal / (65535f / this.guiInfo.DeadZoneGUISize.X)), this.guiInfo.DeadZoneGUISize.Y);
+        g.FillRectangle(blueCover, 0, 0, (int)(this.ChannelValue / (65535f / this.guiInfo.DeadZoneGUISize.X)), this.guiInfo.DeadZoneGUISize.Y);
 
-        float MinDeadValue = (float)this.CalibMin + MinDeadZone;
+        float MinDeadValue = this.CalibMin + MinDeadZone;
         g.FillRectangle(blackCover, 0, 0, (int)(MinDeadValue / (65535f / this.guiInfo.DeadZoneGUISize.X)), this.guiInfo.DeadZoneGUISize.Y);
 
-        float MaxDeadValue = (float)this.CalibMax - MaxDeadZone;
-        float xPos = (float)(MaxDeadValue / (65535f / this.guiInfo.DeadZoneGUISize.X));
+        float MaxDeadValue = this.CalibMax - MaxDeadZone;
+        float xPos = MaxDeadValue / (65535f / this.guiInfo.DeadZoneGUISize.X);
         g.FillRectangle(blackCover, (int)xPos, 0, this.guiInfo.DeadZoneGUISize.X, this.guiInfo.DeadZoneGUISize.Y);
 
         Font fontName = new Font("Arial", 13, FontStyle.Bold);
@@ -130,8 +129,7 @@ internal class Channel
         Graphics g = e.Graphics;
 
         Brush blueCover = ChannelGlobal.LightBlue;
-        float inVal = this.ChannelValueDeadZone;
-        g.FillRectangle(blueCover, 0, 0, (int)(inVal / (65535f / this.guiInfo.InputGUISize.X)), this.guiInfo.InputGUISize.Y);
+        g.FillRectangle(blueCover, 0, 0, (int)(this.ChannelValueDeadZone / (65535f / this.guiInfo.InputGUISize.X)), this.guiInfo.InputGUISize.Y);
     }
 
     public void PaintOutput(PaintEventArgs e)
@@ -139,8 +137,7 @@ internal class Channel
         Graphics g = e.Graphics;
 
         Brush blueCover = ChannelGlobal.LightBlue;
-        float outVal = this.ChannelValueCalculated;
-        int yPos = -1 - (int)(outVal / (65535f / this.guiInfo.OutputGUISize.Y));
+        int yPos = -1 - (int)(this.ChannelValueCalculated / (65535f / this.guiInfo.OutputGUISize.Y));
         g.FillRectangle(blueCover, 0, this.guiInfo.OutputGUISize.Y + yPos, this.guiInfo.OutputGUISize.X, this.guiInfo.OutputGUISize.Y);
     }
 
@@ -157,8 +154,7 @@ internal class Channel
         Graphics graph = e.Graphics;
 
         Rectangle rect = new Rectangle(10, 0, paintBox.X - 11, paintBox.Y - 11);
-        Color color = Color.Black;
-        using (Pen rectPen = new Pen(color)) graph.DrawRectangle(rectPen, rect);
+        using (Pen rectPen = new Pen(Color.Black)) graph.DrawRectangle(rectPen, rect);
 
         float y_div = rect.Height / 10f;
         float x_div = rect.Width / 10f;
@@ -171,21 +167,19 @@ internal class Channel
                 case 5:
                 case 10:
                     {
-                        float index = i;
-                        int result = (int)(index * y_div);
+                        int result = (int)(i * y_div);
                         // long tick on the left side of the rectangle
                         graph.DrawLine(blackPen, rect.X - 10, result, rect.X, result);
-                        int result_x = (int)(index * x_div);
+                        int result_x = (int)(i * x_div);
                         graph.DrawLine(blackPen, rect.X + result_x, rect.Height, rect.X + result_x, rect.Height + 10);
                         break;
                     }
                 default:
                     {
-                        float index = i;
-                        int result = (int)(index * y_div);
+                        int result = (int)(i * y_div);
                         // short tick on the left side of the rectangle
                         graph.DrawLine(blackPen, rect.X - 5, result, rect.X, result);
-                        int result_x = (int)(index * x_div);
+                        int result_x = (int)(i * x_div);
                         graph.DrawLine(blackPen, rect.X + result_x, rect.Height, rect.X + result_x, rect.Height + 5);
                         break;
                     }
@@ -199,8 +193,7 @@ internal class Channel
 
         graph.TranslateTransform(rect.X, rect.Y);
         graph.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-        float plength = rect.Height;
-        int breakLimitLength = (int)((float)this.BreakOutputLimit / 1000f * plength);
+        int breakLimitLength = (int)(this.BreakOutputLimit / 1000f * rect.Height);
         int breakLimitPos = rect.Height - breakLimitLength;
 
         float fBreakOutputLimit = (float)this.BreakOutputLimit / 1000;
@@ -241,21 +234,18 @@ internal class Channel
             Point tip = new Point(0, rect.Height);
             Point peakPoint = new Point(rect.Width, breakLimitPos);
 
-            float peakLength = (float)rect.Height;
-            int peakInput = (int)((float)(this.OnePointValue) / 1000f * peakLength * fBreakOutputLimit);
+            int peakInput = (int)(this.OnePointValue / 1000f * rect.Height * fBreakOutputLimit);
 
-            float peakX = (float)rect.Width;
-            Point peakPos = new Point((int)((float)this.OnePointOffset / 1000f * peakX), rect.Height - peakInput);
+            Point peakPos = new Point((int)(this.OnePointOffset / 1000f * rect.Width), rect.Height - peakInput);
 
-            Point peak = peakPos;
             graph.DrawLine(blueLine, peakPos, tip);
-            graph.DrawLine(blueLine, peak, peakPoint);
+            graph.DrawLine(blueLine, peakPos, peakPoint);
 
             // draw start and end point
             graph.FillEllipse(blueCover, -3, rect.Height - 3, 6, 6);
             graph.FillEllipse(blueCover, rect.Width - 3, breakLimitPos - 3, 6, 6);
             // draw center point
-            graph.FillEllipse(selectColor, peak.X - 3, peak.Y - 3, 6, 6);
+            graph.FillEllipse(selectColor, peakPos.X - 3, peakPos.Y - 3, 6, 6);
         }
 
         if (this.CalcType == CALCTYPE.CALCTYPE_MultiPoint)
@@ -264,14 +254,13 @@ internal class Channel
             Point selectedPoint = new Point();
             for (int i = 0; i < 9; i++)
             {
-                float centerHeight = (float)(1f - (float)(this.MultiPointArray[i]) * fBreakOutputLimit / 1000f);
-                Point newPoint = new Point((int)((float)(i + 1) * x_div), (int)((float)rect.Height * centerHeight));
-                Point cPoint = newPoint;
+                float centerHeight = 1f - this.MultiPointArray[i] * fBreakOutputLimit / 1000f;
+                Point newPoint = new Point((int)((i + 1) * x_div), (int)(rect.Height * centerHeight));
                 graph.DrawLine(blueLine, lastPoint, newPoint);
-                lastPoint = cPoint;
+                lastPoint = newPoint;
                 if (this.selected == i)
                 {
-                    selectedPoint = cPoint;
+                    selectedPoint = newPoint;
                 }
                 graph.FillEllipse(blueCover, newPoint.X - 3, newPoint.Y - 3, 6, 6);
             }
@@ -285,10 +274,8 @@ internal class Channel
             graph.FillEllipse(selectColor, selectedPoint.X - 3, selectedPoint.Y - 3, 6, 6);
         }
 
-        float inValue = this.ChannelValueDeadZone;
-        int xPos = (int)(inValue / (65535f / rect.Width));
-        float outValue = this.ChannelValueCalculated;
-        int yPos = (int)(outValue / (65535f / rect.Height));
+        int xPos = (int)(this.ChannelValueDeadZone / (65535f / rect.Width));
+        int yPos = (int)(this.ChannelValueCalculated / (65535f / rect.Height));
         int outposY = rect.Height - yPos;
 
         graph.DrawLine(whiteLine, xPos, 0, xPos, rect.Height);
@@ -376,7 +363,7 @@ internal partial class HidDevice
             return true;
         }
 
-        var result = (UInt32)WaitForSingleObject(this.EventQueueRecv, 0);
+        uint result = WaitForSingleObject(this.EventQueueRecv, 0);
         if (result == 0x102)
         {
             return false;

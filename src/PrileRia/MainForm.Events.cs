@@ -280,15 +280,13 @@ namespace PrileRia {
 
         private void bt_FWUpdate_Click(object sender, EventArgs e) {
             System.IO.BinaryReader b = null;
-            Exception exp = null;
             if (ofd_fw.ShowDialog() == DialogResult.OK) {
                 try {
                     b = new System.IO.BinaryReader(System.IO.File.Open(ofd_fw.FileName, System.IO.FileMode.Open));
                     Global.CurrentDevice.FWData = b.ReadBytes((int)b.BaseStream.Length);
                     b.Close();
                 } catch(Exception x) {
-                    exp = x;
-                    MessageBox.Show(exp.Message);
+                    MessageBox.Show(x.Message);
                     return;
                 }
 

@@ -8,8 +8,7 @@ namespace PrileRia {
         }
 
         private void ProcessCommand(HidDevice dev, byte[] recvBytes) {
-            byte cmd = recvBytes[0];
-            switch ((Cmds)cmd) {
+            switch ((Cmds)recvBytes[0]) {
                 case Cmds.COMMAND_START:
                 ProcessComStart(dev, recvBytes);
                 break;
@@ -194,8 +193,7 @@ namespace PrileRia {
             nud_Clutch_OPvalue.Value = new decimal((float)((ch.OnePointValue / 10.0) - 50.0));
             nud_Clutch_OPoffset.Value = new decimal((float)((ch.OnePointOffset / 10.0) - 50.0));
 
-            int mpIndex = 1;
-            nud_Clutch_MPindex.Value = mpIndex;
+            nud_Clutch_MPindex.Value = 1;
             nud_Clutch_MPvalue.Value = new decimal(ch.MultiPointArray[0] / 10.0f);
         }
 
@@ -227,8 +225,7 @@ namespace PrileRia {
             nud_Break_OPvalue.Value = new decimal((float)((ch.OnePointValue / 10.0) - 50.0));
             nud_Break_OPoffset.Value = new decimal((float)((ch.OnePointOffset / 10.0) - 50.0));
 
-            int mpIndex = 1;
-            nud_Break_MPindex.Value = mpIndex;
+            nud_Break_MPindex.Value = 1;
             nud_Break_MPvalue.Value = new decimal(ch.MultiPointArray[0] / 10.0f);
         }
 
@@ -258,8 +255,7 @@ namespace PrileRia {
             nud_Throttle_OPvalue.Value = new decimal((float)((ch.OnePointValue / 10.0) - 50.0));
             nud_Throttle_OPoffset.Value = new decimal((float)((ch.OnePointOffset / 10.0) - 50.0));
 
-            int mpIndex = 1;
-            nud_Throttle_MPindex.Value = mpIndex;
+            nud_Throttle_MPindex.Value = 1;
             nud_Throttle_MPvalue.Value = new decimal(ch.MultiPointArray[0] / 10.0f);
         }
 

@@ -368,7 +368,7 @@ namespace PrileRia
             finally
             {
                 if (mainform != null)
-                ((IDisposable)mainform).Dispose();
+                    mainform.Dispose();
             }
         }
 
