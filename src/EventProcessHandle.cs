@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.Collections.Concurrent;
 using System.Threading;
 
-
-
 internal class Channel
 {
     public int ChannelValue;

@@ -2,10 +2,6 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 
-
-
-
-
 internal class KeyEventItem
 {
     public readonly KeyType dec = new KeyType();
