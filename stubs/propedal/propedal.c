@@ -12,7 +12,7 @@
  *   throttle 0
  *   buttons 3 5     wheel buttons held down, 1..32 (none)
  *
- * A pedal keeps the configs it is sent, answers as GAPS.md's protocol says, reports its after-dead-zone
+ * A pedal keeps the configs it is sent, answers the program's commands, reports its after-dead-zone
  * and calculated values from the raw ones, and checks a firmware update's CRC-32 with zlib. An accepted
  * image is written to "<state file>.fw".
  */
